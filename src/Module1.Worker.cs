@@ -1,0 +1,77 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+
+// The bs worker: a thread with a message queue. Offset 8 holds the thread's id, 12 the start
+// event, 16 the result of the start hook g, and 20 the period in milliseconds.
+internal partial class Module1
+{
+	[DllImport("kernel32.dll", EntryPoint = "GetCurrentThreadId", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint eo();
+
+	[DllImport("winmm.dll", EntryPoint = "timeBeginPeriod", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern uint b(int p0);
+
+	internal unsafe static int d(bs* self)
+	{
+		void* handle = a((c4*)null, 1, 0, (char*)null);
+		*(int*)((nint)self + 12) = (int)handle;
+		if (0 == (nint)handle)
+		{
+			return 0 < (int)a() ? (int)((a() & 0xFFFF) | 0x80070000u) : (int)a();
+		}
+		return 0;
+	}
+
+	internal unsafe static int c(bs* self)
+	{
+		new Thread(() => k(self)) { IsBackground = true }.Start();
+		return 0;
+	}
+
+	internal unsafe static int b(bs* self)
+	{
+		b(*(void**)((nint)self + 12), uint.MaxValue);
+		return *(int*)((nint)self + 16);
+	}
+
+	/// <summary>
+	/// The worker's loop. A timeout runs e, WM_QUIT runs f and ends the loop, and any other message
+	/// goes to a(bs*, uint, uint, int).
+	/// </summary>
+	internal unsafe static void k(bs* self)
+	{
+		c2 message;
+		*(uint*)((nint)self + 8) = eo();
+		a(&message, null, 0u, 0u, 0u);
+		*(int*)((nint)self + 16) = g(self);
+		b(*(void**)((nint)self + 12));
+		if (*(int*)((nint)self + 16) < 0)
+		{
+			return;
+		}
+		while (true)
+		{
+			if (258 == a(0u, null, 0, (uint)(*(int*)((nint)self + 20)), 1279u))
+			{
+				e(self);
+				continue;
+			}
+			while (0 != a(&message, null, 0u, 0u, 1u))
+			{
+				uint id = *(uint*)((nint)(&message) + 4);
+				if (18 == id)
+				{
+					f(self);
+					return;
+				}
+				a(self, id, *(uint*)((nint)(&message) + 8), *(int*)((nint)(&message) + 12));
+			}
+		}
+	}
+}

@@ -1,0 +1,167 @@
+using System;
+using System.Net;
+
+/// <summary>
+/// What the three senders share: their settings, the first of them the address, and a bw that
+/// posts the other settings and a request's fields to that address, one per line.
+/// </summary>
+internal unsafe class cy
+{
+	private readonly string[] settings;
+
+	private readonly bw client;
+
+	private bool applied;
+
+	internal cy(int count, delegate*<int, void*, bool> callback, void* instance)
+	{
+		settings = new string[count];
+		client = new bw(callback, instance);
+	}
+
+	internal void a(int index, string value)
+	{
+		settings[index] = value;
+	}
+
+	internal ba a()
+	{
+		applied = Uri.TryCreate(settings[0], UriKind.Absolute, out Uri address) && address.Scheme == Uri.UriSchemeHttp;
+		return applied ? ((ba)0) : ((ba)(-2147024809));
+	}
+
+	internal ba a(params string[] fields)
+	{
+		if (!applied)
+		{
+			return (ba)(-2147418113);
+		}
+		r request = default(r);
+		request.a = settings[0];
+		request.b = "POST";
+		request.d = string.Join("\n", settings, 1, settings.Length - 1) + "\n" + string.Join("\n", fields);
+		request.e = "text/plain";
+		HttpStatusCode status = 0;
+		client.a(request, true, ref status, false);
+		return ((int)status / 100 == 2) ? ((ba)0) : ((ba)(-2147467259));
+	}
+}
+
+internal unsafe class c9 : cy
+{
+	internal c9(delegate*<int, void*, bool> callback, void* instance)
+		: base(3, callback, instance)
+	{
+	}
+
+	internal void d(string value)
+	{
+		a(0, value);
+	}
+
+	internal void c(string value)
+	{
+		a(1, value);
+	}
+
+	internal void b(string value)
+	{
+		a(2, value);
+	}
+
+	internal ba d()
+	{
+		return a();
+	}
+
+	internal ba b(bm item)
+	{
+		return a(item.a, item.b, item.c, item.d, item.e ? "1" : "0");
+	}
+}
+
+internal unsafe class bd : cy
+{
+	internal bd(delegate*<int, void*, bool> callback, void* instance)
+		: base(4, callback, instance)
+	{
+	}
+
+	internal void d(string value)
+	{
+		a(0, value);
+	}
+
+	internal void b(string value)
+	{
+		a(1, value);
+	}
+
+	internal void a(string value)
+	{
+		a(2, value);
+	}
+
+	internal void c(string value)
+	{
+		a(3, value);
+	}
+
+	internal ba c()
+	{
+		return a();
+	}
+
+	internal ba b(da item)
+	{
+		return a(item.a, item.b, item.c, item.d, item.e ? "1" : "0");
+	}
+}
+
+internal unsafe class cx : cy
+{
+	internal cx(delegate*<int, void*, bool> callback, void* instance)
+		: base(6, callback, instance)
+	{
+	}
+
+	internal void c(string value)
+	{
+		a(0, value);
+	}
+
+	internal void f(string value)
+	{
+		a(1, value);
+	}
+
+	internal void i(string value)
+	{
+		a(2, value);
+	}
+
+	internal void b(string value)
+	{
+		a(3, value);
+	}
+
+	internal void d(string value)
+	{
+		a(4, value);
+	}
+
+	internal void e(string value)
+	{
+		a(5, value);
+	}
+
+	internal ba c()
+	{
+		return a();
+	}
+
+	internal ba g(string text)
+	{
+		return a(text);
+	}
+}

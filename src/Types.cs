@@ -1,0 +1,116 @@
+using System.Runtime.InteropServices;
+
+// Native layouts: the caller's records and objects, read through their 4-byte slots by offset.
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bv { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct aj { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ah { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct be { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct b3 { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct m { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bh { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ay { }
+[StructLayout(LayoutKind.Sequential, Size = 76)] internal struct am { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct v { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct af { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct f { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct c3 { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct c6 { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct a8 { }
+[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct u { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct av { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct ck { }
+[StructLayout(LayoutKind.Sequential, Size = 48)] internal struct k { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct b8 { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct bp { }
+[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct j { }
+[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct p { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct al { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ax { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct cu { }
+[StructLayout(LayoutKind.Sequential, Size = 55)] internal struct cg { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct bs { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct c2 { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ct { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct c4 { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cl { }
+
+[StructLayout(LayoutKind.Sequential, Size = 20)]
+internal struct c8
+{
+	[StructLayout(LayoutKind.Sequential, Size = 54)] internal struct a { }
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 20)]
+internal struct b9
+{
+	[StructLayout(LayoutKind.Sequential, Size = 54)] internal struct a { }
+}
+
+// Codes and kinds; ba is an HRESULT.
+internal enum ba { }
+internal enum z : uint { }
+internal enum aa { }
+internal enum an { }
+internal enum ak { }
+internal enum by { }
+internal enum bz { }
+internal enum a2 { }
+internal enum a4 { }
+internal enum c0 { }
+internal enum i { }
+
+internal class b6
+{
+	internal enum a : uint { }
+}
+
+internal class cq { }
+
+// Managed records that the glue fills from the native ones.
+internal struct ab
+{
+	internal bool a;
+	internal string b, c, d, e;
+	internal an f;
+	internal string g;
+}
+
+internal struct br
+{
+	internal string a, b, c;
+	internal an d;
+}
+
+internal struct bm
+{
+	internal string a, b, c, d;
+	internal bool e;
+}
+
+internal struct da
+{
+	internal string a, b, c, d;
+	internal bool e;
+}
+
+internal struct r
+{
+	internal string a, b;
+	internal int c;
+	internal string d, e;
+	internal bool f;
+	internal cn g;
+	internal co h;
+}
+
+internal struct cn
+{
+	internal bool a;
+	internal double b, c;
+}
+
+internal struct co
+{
+	internal bool a;
+	internal int b, c, d;
+}
