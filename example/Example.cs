@@ -35,7 +35,7 @@ internal static unsafe class Example
 	/// address: 32-bit Arm faults on a double that is not 4-byte aligned, and the packed c8.a
 	/// record keeps its doubles at offsets 25 and 33.
 	/// </summary>
-	private static int* Record(int shift, int size, params object[] slots)
+	internal static int* Record(int shift, int size, params object[] slots)
 	{
 		int* record = (int*)((byte*)Marshal.AllocHGlobal(size + shift) + shift);
 		for (int index = 0; index < size; index++)

@@ -26,6 +26,9 @@ internal sealed class EchoServer : IDisposable
 
 	internal string Address { get; }
 
+	/// <summary>The last request as it was echoed.</summary>
+	internal string Last { get; private set; }
+
 	public void Dispose()
 	{
 		listener.Close();
@@ -50,6 +53,7 @@ internal sealed class EchoServer : IDisposable
 			{
 				text = context.Request.HttpMethod + "\n" + path + "\n" + reader.ReadToEnd();
 			}
+			Last = text;
 			byte[] body = Encoding.UTF8.GetBytes(text);
 			context.Response.StatusCode = path.StartsWith("/status/") ? int.Parse(path.Substring(8)) : 200;
 			context.Response.ContentType = "text/plain; charset=utf-8";
