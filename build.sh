@@ -27,6 +27,8 @@ dotnet build -nologo -v q tests/Program.Tests.csproj
 dotnet build -nologo -v q example/Example.csproj
 
 case "${1:-}" in
-  test) mono32 "$(find ~/.nuget/packages/xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net481*')" tests/bin/Debug/net48/Program.Tests.dll -noappdomain ;;
+  test)
+    packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
+    mono32 "$packages/xunit.runner.console/2.9.3/tools/net481/xunit.console.exe" tests/bin/Debug/net48/Program.Tests.dll -noappdomain ;;
   example) mono32 example/bin/Debug/net48/Example.exe ;;
 esac
