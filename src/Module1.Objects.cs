@@ -93,10 +93,7 @@ internal partial class Module1
 	{
 		b((aj*)self);
 		e(self);
-		*(int*)((nint)self + 4) = (int)progress;
-		IntPtr intPtr = new IntPtr(*(int*)self);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).a(&b, self);
+		a(self, progress, &b);
 		return self;
 	}
 
@@ -104,11 +101,19 @@ internal partial class Module1
 	{
 		b((aj*)self);
 		e(self);
+		a(self, progress, &a);
+		return self;
+	}
+
+	/// <summary>
+	/// Keeps the progress function at offset 4 and gives the client's bw the callback that calls it.
+	/// </summary>
+	internal unsafe static void a(void* self, void* progress, delegate*<long, long, void*, bool> callback)
+	{
 		*(int*)((nint)self + 4) = (int)progress;
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).a(&a, self);
-		return self;
+		((bw)gCHandle.Target).a(callback, self);
 	}
 
 	internal unsafe static void f(c8* self)
