@@ -2121,13 +2121,15 @@ internal partial class Module1
 
 	internal unsafe static z a(c8* self, z code, a4* category, c0* detail)
 	{
+		a4 unusedCategory;
+		c0 unusedDetail;
 		if (0 == (nint)category)
 		{
-			*(int*)category = 0;
+			category = &unusedCategory;
 		}
 		if (0 == (nint)detail)
 		{
-			*(int*)detail = 0;
+			detail = &unusedDetail;
 		}
 		*(int*)category = 0;
 		*(int*)detail = 0;
@@ -2373,13 +2375,15 @@ internal partial class Module1
 
 	internal unsafe static z a(b9* self, z code, a4* category, c0* detail)
 	{
+		a4 unusedCategory;
+		c0 unusedDetail;
 		if (0 == (nint)category)
 		{
-			*(int*)category = 0;
+			category = &unusedCategory;
 		}
 		if (0 == (nint)detail)
 		{
-			*(int*)detail = 0;
+			detail = &unusedDetail;
 		}
 		*(int*)category = 0;
 		*(int*)detail = 0;

@@ -125,5 +125,11 @@ public unsafe class ClientTests
 			Assert.Equal(item.code, (uint)Module1.a((c8*)null, (z)item.code, &category, &detail));
 			Assert.Equal((item.category, item.detail), ((int)category, (int)detail));
 		}
+		c0 only;
+		Assert.Equal(0x40100002u, (uint)Module1.a((c8*)null, (z)0x40100002u, null, &only));
+		Assert.Equal(2, (int)only);
+		a4 kind;
+		Assert.Equal(0x40000003u, (uint)Module1.a((b9*)null, (z)0x40000003u, &kind, null));
+		Assert.Equal(3, (int)kind);
 	}
 }
