@@ -17,7 +17,7 @@ internal static unsafe class Example
 			Module1.c(store);
 			Marshal.FreeHGlobal((IntPtr)store);
 
-			c8* client = Module1.c((c8*)Module1.a(20u), null);
+			c8* client = Module1.c((c8*)Module1.malloc(20u), null);
 			int* request = Record(3, 54, Marshal.StringToHGlobalAnsi(server.Address + "example"), Marshal.StringToHGlobalAnsi("POST"), 0, Marshal.StringToHGlobalAnsi("one\ntwo"), Marshal.StringToHGlobalAnsi("text/plain"));
 			int status;
 			z result = Module1.a(client, (c8.a*)request, true, &status, false);

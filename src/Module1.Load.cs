@@ -106,17 +106,17 @@ internal partial class Module1
 		{
 			lock (((GCHandle)a(self)).Target)
 			{
-				void** begin = (void**)e(ej);
-				void** end = (void**)e(ai);
+				void** begin = (void**)_decode_pointer(ej);
+				void** end = (void**)_decode_pointer(ai);
 				if (end - begin == eg)
 				{
 					begin = (void**)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(eg * 8)).ToPointer();
 					end = begin + eg;
 					eg *= 2;
-					ej = f(begin);
+					ej = _encode_pointer(begin);
 				}
-				*end = f(function);
-				ai = f(end + 1);
+				*end = _encode_pointer(function);
+				ai = _encode_pointer(end + 1);
 			}
 		}
 		return 0;
@@ -141,10 +141,10 @@ internal partial class Module1
 		{
 			return;
 		}
-		void** begin = (void**)e(table);
-		for (void** entry = (void**)e(tableEnd); entry > begin; )
+		void** begin = (void**)_decode_pointer(table);
+		for (void** entry = (void**)_decode_pointer(tableEnd); entry > begin; )
 		{
-			((delegate*<void>)e(*--entry))();
+			((delegate*<void>)_decode_pointer(*--entry))();
 		}
 		Marshal.FreeHGlobal((IntPtr)begin);
 		table = null;

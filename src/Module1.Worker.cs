@@ -10,20 +10,20 @@ internal partial class Module1
 	[DllImport("kernel32.dll", EntryPoint = "GetCurrentThreadId", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern uint eo();
+	public static extern uint GetCurrentThreadId();
 
 	[DllImport("winmm.dll", EntryPoint = "timeBeginPeriod", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern uint b(int p0);
+	public static extern uint timeBeginPeriod(int p0);
 
 	internal unsafe static int d(bs* self)
 	{
-		void* handle = a((c4*)null, 1, 0, (char*)null);
+		void* handle = CreateEventW(null, 1, 0, null);
 		*(int*)((nint)self + 12) = (int)handle;
 		if (0 == (nint)handle)
 		{
-			return 0 < (int)a() ? (int)((a() & 0xFFFF) | 0x80070000u) : (int)a();
+			return 0 < (int)GetLastError() ? (int)((GetLastError() & 0xFFFF) | 0x80070000u) : (int)GetLastError();
 		}
 		return 0;
 	}
@@ -36,7 +36,7 @@ internal partial class Module1
 
 	internal unsafe static int b(bs* self)
 	{
-		b(*(void**)((nint)self + 12), uint.MaxValue);
+		WaitForSingleObject(*(void**)((nint)self + 12), uint.MaxValue);
 		return *(int*)((nint)self + 16);
 	}
 
@@ -46,23 +46,23 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void k(bs* self)
 	{
-		c2 message;
-		*(uint*)((nint)self + 8) = eo();
-		a(&message, null, 0u, 0u, 0u);
+		MSG message;
+		*(uint*)((nint)self + 8) = GetCurrentThreadId();
+		PeekMessageW(&message, null, 0u, 0u, 0u);
 		*(int*)((nint)self + 16) = g(self);
-		b(*(void**)((nint)self + 12));
+		SetEvent(*(void**)((nint)self + 12));
 		if (*(int*)((nint)self + 16) < 0)
 		{
 			return;
 		}
 		while (true)
 		{
-			if (258 == a(0u, null, 0, (uint)(*(int*)((nint)self + 20)), 1279u))
+			if (258 == MsgWaitForMultipleObjects(0u, null, 0, (uint)(*(int*)((nint)self + 20)), 1279u))
 			{
 				e(self);
 				continue;
 			}
-			while (0 != a(&message, null, 0u, 0u, 1u))
+			while (0 != PeekMessageW(&message, null, 0u, 0u, 1u))
 			{
 				uint id = *(uint*)((nint)(&message) + 4);
 				if (18 == id)

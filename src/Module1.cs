@@ -49,7 +49,7 @@ internal partial class Module1
 	[DllImport("msvcrt.dll", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void a(int p0);
+	public static extern void _amsg_exit(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -58,7 +58,7 @@ internal partial class Module1
 	[DllImport("kernel32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void c(uint p0);
+	public static extern void Sleep(uint p0);
 
 	public static void a(string p0, Exception p1)
 	{
@@ -73,7 +73,7 @@ internal partial class Module1
 	[DllImport("msvcrt.dll", EntryPoint = "_c_exit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void e();
+	public static extern void _c_exit();
 
 	public static void a(Exception p0, Exception p1)
 	{
@@ -89,47 +89,47 @@ internal partial class Module1
 	[DllImport("msvcrt.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void d();
+	public static extern void _cexit();
 
 	[DllImport("msvcrt.dll", EntryPoint = "_fpreset", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void c();
+	public static extern void _fpreset();
 
 	[DllImport("msvcrt.dll", EntryPoint = "_encode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* f(void* p0);
+	public unsafe static extern void* _encode_pointer(void* p0);
 
 	[DllImport("msvcrt.dll", EntryPoint = "_decode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* e(void* p0);
+	public unsafe static extern void* _decode_pointer(void* p0);
 
 	[DllImport("msvcrt.dll", EntryPoint = "_encoded_null", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* b();
+	public unsafe static extern void* _encoded_null();
 
 	[DllImport("msvcrt.dll", EntryPoint = "atexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(cl* p0);
+	public unsafe static extern int atexit(cl* p0);
 
 	[DllImport("ole32.dll", EntryPoint = "CoTaskMemAlloc", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* b(uint p0);
+	public unsafe static extern void* CoTaskMemAlloc(uint p0);
 
 	[DllImport("msvcrt.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void d(void* p0);
+	public unsafe static extern void free(void* p0);
 
 	[DllImport("msvcrt.dll", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* a(uint p0);
+	public unsafe static extern void* malloc(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -138,102 +138,102 @@ internal partial class Module1
 	[DllImport("kernel32.dll", EntryPoint = "InterlockedCompareExchange", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(int* p0, int p1, int p2);
+	public unsafe static extern int InterlockedCompareExchange(int* p0, int p1, int p2);
 
 	[DllImport("kernel32.dll", EntryPoint = "InterlockedExchange", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(int* p0, int p1);
+	public unsafe static extern int InterlockedExchange(int* p0, int p1);
 
 	[DllImport("kernel32.dll", EntryPoint = "CloseHandle", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int c(void* p0);
+	public unsafe static extern int CloseHandle(void* p0);
 
 	[DllImport("user32.dll", EntryPoint = "TranslateMessage", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int b(c2* p0);
+	public unsafe static extern int TranslateMessage(MSG* p0);
 
 	[DllImport("user32.dll", EntryPoint = "DispatchMessageW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(c2* p0);
+	public unsafe static extern int DispatchMessageW(MSG* p0);
 
 	[DllImport("user32.dll", EntryPoint = "PeekMessageW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(c2* p0, ct* p1, uint p2, uint p3, uint p4);
+	public unsafe static extern int PeekMessageW(MSG* p0, HWND* p1, uint p2, uint p3, uint p4);
 
 	[DllImport("kernel32.dll", EntryPoint = "WaitForSingleObject", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint b(void* p0, uint p1);
+	public unsafe static extern uint WaitForSingleObject(void* p0, uint p1);
 
 	[DllImport("kernel32.dll", EntryPoint = "SetEvent", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int b(void* p0);
+	public unsafe static extern int SetEvent(void* p0);
 
 	[DllImport("kernel32.dll", EntryPoint = "ResetEvent", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(void* p0);
+	public unsafe static extern int ResetEvent(void* p0);
 
 	[DllImport("kernel32.dll", EntryPoint = "CreateEventW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void* a(c4* p0, int p1, int p2, char* p3);
+	public unsafe static extern void* CreateEventW(SECURITY_ATTRIBUTES* p0, int p1, int p2, char* p3);
 
 	[DllImport("user32.dll", EntryPoint = "RegisterWindowMessageW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint a(char* p0);
+	public unsafe static extern uint RegisterWindowMessageW(char* p0);
 
 	[DllImport("kernel32.dll", EntryPoint = "WaitForMultipleObjects", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint a(uint p0, void** p1, int p2, uint p3);
+	public unsafe static extern uint WaitForMultipleObjects(uint p0, void** p1, int p2, uint p3);
 
 	[DllImport("user32.dll", EntryPoint = "MsgWaitForMultipleObjects", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint a(uint p0, void** p1, int p2, uint p3, uint p4);
+	public unsafe static extern uint MsgWaitForMultipleObjects(uint p0, void** p1, int p2, uint p3, uint p4);
 
 	[DllImport("kernel32.dll", EntryPoint = "GetExitCodeThread", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(void* p0, uint* p1);
+	public unsafe static extern int GetExitCodeThread(void* p0, uint* p1);
 
 	[DllImport("kernel32.dll", EntryPoint = "GetLastError", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern uint a();
+	public static extern uint GetLastError();
 
 	[DllImport("kernel32.dll", EntryPoint = "SetLastError", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ep(uint p0);
+	public static extern void SetLastError(uint p0);
 
 	[DllImport("kernel32.dll", EntryPoint = "TerminateThread", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern int a(void* p0, uint p1);
+	public unsafe static extern int TerminateThread(void* p0, uint p1);
 
 	[DllImport("user32.dll", EntryPoint = "PostThreadMessageW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int a(uint p0, uint p1, uint p2, int p3);
+	public static extern int PostThreadMessageW(uint p0, uint p1, uint p2, int p3);
 
 	[DllImport("kernel32.dll", EntryPoint = "lstrcpyW", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern char* a(char* p0, char* p1);
+	public unsafe static extern char* lstrcpyW(char* p0, char* p1);
 
 	[DllImport("kernel32.dll", EntryPoint = "lstrcpyA", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern sbyte* a(sbyte* p0, sbyte* p1);
+	public unsafe static extern sbyte* lstrcpyA(sbyte* p0, sbyte* p1);
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ah()
@@ -326,7 +326,7 @@ internal partial class Module1
 		dw = false;
 		if (ec)
 		{
-			d();
+			_cexit();
 			cd = (i)0;
 			ec = false;
 		}
@@ -490,7 +490,7 @@ internal partial class Module1
 		{
 			// The 128 bytes hold 32 four-byte entries, which is why ek is set to 32. Both pointers
 			// start at the first entry.
-			aj = (delegate*<void>*)f(Marshal.AllocHGlobal(128).ToPointer());
+			aj = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			ak = aj;
 			ek = 32u;
 			result = 1;
@@ -506,7 +506,7 @@ internal partial class Module1
 		{
 			// Unlike l(), this returns 1 even when n() fails, and in that case the table is left
 			// as it was.
-			ej = (delegate*<void>*)f(Marshal.AllocHGlobal(128).ToPointer());
+			ej = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			ai = ej;
 			eg = 32u;
 		}
@@ -676,11 +676,11 @@ internal partial class Module1
 		// Each buffer holds two bytes per char plus a two-byte terminator, so "abc" needs 8 bytes.
 		// The copy loop writes the terminator and then stops. The temporary HGlobal copy is freed
 		// afterwards, and the buffer from b(uint) is handed to the native caller.
-		char* ptr = (char*)b((uint)(((ag)gCHandle4.Target).o().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((ag)gCHandle4.Target).o().Length * 2 + 2));
 		IntPtr intPtr5 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle5 = (GCHandle)intPtr5;
-		char* ptr2 = (char*)b((uint)(((ag)gCHandle5.Target).l().Length * 2 + 2));
-		char* ptr3 = (char*)b((uint)(en((be*)((nint)self + 8)).m().Length * 2 + 2));
+		char* ptr2 = (char*)CoTaskMemAlloc((uint)(((ag)gCHandle5.Target).l().Length * 2 + 2));
+		char* ptr3 = (char*)CoTaskMemAlloc((uint)(en((be*)((nint)self + 8)).m().Length * 2 + 2));
 		IntPtr intPtr6 = Marshal.StringToHGlobalUni(en((be*)((nint)self + 8)).o());
 		IntPtr intPtr7 = Marshal.StringToHGlobalUni(en((be*)((nint)self + 8)).l());
 		IntPtr intPtr8 = Marshal.StringToHGlobalUni(en((be*)((nint)self + 8)).m());
@@ -748,7 +748,7 @@ internal partial class Module1
 		{
 			return hr;
 		}
-		char* ptr = (char*)b((uint)(text.Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(text.Length * 2 + 2));
 		IntPtr intPtr2 = Marshal.StringToHGlobalUni(text);
 		void* source = intPtr2.ToPointer();
 		char* destination = ptr;
@@ -783,7 +783,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)b((uint)(((ag)gCHandle2.Target).n().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((ag)gCHandle2.Target).n().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
 		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((ag)gCHandle3.Target).n());
@@ -821,11 +821,11 @@ internal partial class Module1
 		}
 		// Each string is sized and copied separately, and each copy is freed before the pointers
 		// are written. An exception part way through leaves the native item unchanged.
-		char* ptr = (char*)b((uint)(entry.b().Length * 2 + 2));
-		char* ptr2 = (char*)b((uint)(entry.a().Length * 2 + 2));
-		char* ptr3 = (char*)b((uint)(entry.c().Length * 2 + 2));
-		char* ptr4 = (char*)b((uint)(entry.g().Length * 2 + 2));
-		char* ptr5 = (char*)b((uint)(entry.e().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(entry.b().Length * 2 + 2));
+		char* ptr2 = (char*)CoTaskMemAlloc((uint)(entry.a().Length * 2 + 2));
+		char* ptr3 = (char*)CoTaskMemAlloc((uint)(entry.c().Length * 2 + 2));
+		char* ptr4 = (char*)CoTaskMemAlloc((uint)(entry.g().Length * 2 + 2));
+		char* ptr5 = (char*)CoTaskMemAlloc((uint)(entry.e().Length * 2 + 2));
 		IntPtr intPtr2 = Marshal.StringToHGlobalUni(entry.b());
 		IntPtr intPtr3 = Marshal.StringToHGlobalUni(entry.a());
 		IntPtr intPtr4 = Marshal.StringToHGlobalUni(entry.c());
@@ -950,11 +950,11 @@ internal partial class Module1
 		{
 			return hr;
 		}
-		char* ptr = (char*)b((uint)(entry.b().Length * 2 + 2));
-		char* ptr2 = (char*)b((uint)(entry.a().Length * 2 + 2));
-		char* ptr3 = (char*)b((uint)(entry.c().Length * 2 + 2));
-		char* ptr4 = (char*)b((uint)(entry.g().Length * 2 + 2));
-		char* ptr5 = (char*)b((uint)(entry.e().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(entry.b().Length * 2 + 2));
+		char* ptr2 = (char*)CoTaskMemAlloc((uint)(entry.a().Length * 2 + 2));
+		char* ptr3 = (char*)CoTaskMemAlloc((uint)(entry.c().Length * 2 + 2));
+		char* ptr4 = (char*)CoTaskMemAlloc((uint)(entry.g().Length * 2 + 2));
+		char* ptr5 = (char*)CoTaskMemAlloc((uint)(entry.e().Length * 2 + 2));
 		IntPtr intPtr2 = Marshal.StringToHGlobalUni(entry.b());
 		IntPtr intPtr3 = Marshal.StringToHGlobalUni(entry.a());
 		IntPtr intPtr4 = Marshal.StringToHGlobalUni(entry.c());
@@ -1245,7 +1245,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* a(void** destination, void* exchange, void* comparand)
 	{
-		return (void*)a((int*)destination, (int)exchange, (int)comparand);
+		return (void*)InterlockedCompareExchange((int*)destination, (int)exchange, (int)comparand);
 	}
 
 	internal unsafe static ba a(c6* self, al* settings)
@@ -1735,7 +1735,7 @@ internal partial class Module1
 		{
 			return hr;
 		}
-		char* ptr = (char*)b((uint)(text.Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(text.Length * 2 + 2));
 		IntPtr intPtr2 = Marshal.StringToHGlobalUni(text);
 		void* source = intPtr2.ToPointer();
 		char* destination = ptr;
@@ -1770,7 +1770,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)b((uint)(((bw)gCHandle2.Target).m().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((bw)gCHandle2.Target).m().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
 		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((bw)gCHandle3.Target).m());
@@ -1807,7 +1807,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)b((uint)(((bw)gCHandle2.Target).k().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((bw)gCHandle2.Target).k().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
 		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((bw)gCHandle3.Target).k());
@@ -1844,7 +1844,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)b((uint)(((bw)gCHandle2.Target).d().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((bw)gCHandle2.Target).d().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
 		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((bw)gCHandle3.Target).d());
@@ -1890,7 +1890,7 @@ internal partial class Module1
 		{
 			return hr;
 		}
-		b(*(int*)((nint)self + 20));
+		timeBeginPeriod(*(int*)((nint)self + 20));
 		hr = c(self);
 		if (hr < 0)
 		{
@@ -1902,18 +1902,18 @@ internal partial class Module1
 
 	internal unsafe static int c(bs* self, uint message, uint wParam, int lParam)
 	{
-		if (0 == a((uint)(*(int*)((nint)self + 8)), message, wParam, lParam))
+		if (0 == PostThreadMessageW((uint)(*(int*)((nint)self + 8)), message, wParam, lParam))
 		{
 			uint error;
-			if (0 < (int)a())
+			if (0 < (int)GetLastError())
 			{
 				// When the last error is positive, it is packed into the Win32 failure range. For
 				// example, error 5 becomes 0x80070005. A value that is zero or negative is passed
 				// through as it stands.
-				error = (a() & 0xFFFF) | 0x80070000u;
+				error = (GetLastError() & 0xFFFF) | 0x80070000u;
 				return (int)error;
 			}
-			error = a();
+			error = GetLastError();
 			return (int)error;
 		}
 		return 0;
@@ -1945,7 +1945,7 @@ internal partial class Module1
 		f(self);
 		if ((flags & 1) != 0)
 		{
-			d((void*)self);
+			free((void*)self);
 		}
 		return self;
 	}
@@ -1955,7 +1955,7 @@ internal partial class Module1
 		f(self);
 		if ((flags & 1) != 0)
 		{
-			d((void*)self);
+			free((void*)self);
 		}
 		return self;
 	}

@@ -29,9 +29,9 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct cu { }
 [StructLayout(LayoutKind.Sequential, Size = 55)] internal struct cg { }
 [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct bs { }
-[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct c2 { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ct { }
-[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct c4 { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct MSG { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct HWND { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct SECURITY_ATTRIBUTES { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cl { }
 
 [StructLayout(LayoutKind.Sequential, Size = 20)]

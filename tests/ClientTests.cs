@@ -62,7 +62,7 @@ public unsafe class ClientTests
 		{
 			long done = 0, total = 0;
 			int answer = 1;
-			c8* client = Module1.c((c8*)Module1.a(20u), Function(new Progress((read, length) =>
+			c8* client = Module1.c((c8*)Module1.malloc(20u), Function(new Progress((read, length) =>
 			{
 				done = read;
 				total = length;
@@ -99,7 +99,7 @@ public unsafe class ClientTests
 	{
 		using (EchoServer server = new EchoServer())
 		{
-			b9* client = Module1.c((b9*)Module1.a(20u), null);
+			b9* client = Module1.c((b9*)Module1.malloc(20u), null);
 			int status;
 			Assert.Equal(0, (int)Module1.a(client, (b9.a*)Example.Record(3, 54, server.Address + "wide", "PUT", 5000, "one", "text/plain"), false, &status, true));
 			Assert.Equal(200, status);

@@ -43,7 +43,7 @@ public unsafe class ModuleTests
 	{
 		Assert.True(Module1.s());
 		Assert.True(Module1.af());
-		Assert.True((IntPtr)(delegate*<void>)&Module1.q == (IntPtr)(*(void**)Module1.e(Module1.ej)));
+		Assert.True((IntPtr)(delegate*<void>)&Module1.q == (IntPtr)(*(void**)Module1._decode_pointer(Module1.ej)));
 		Assert.Equal(0, Module1.a(&First));
 		for (int count = 0; count < 40; count++)
 		{

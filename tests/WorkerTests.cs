@@ -20,7 +20,7 @@ public unsafe class WorkerTests
 		bs* worker = Start();
 		uint thread = *(uint*)((byte*)worker + 8);
 		Assert.NotEqual(0u, thread);
-		Assert.NotEqual(Module1.eo(), thread);
+		Assert.NotEqual(Module1.GetCurrentThreadId(), thread);
 		Assert.Equal(0, Module1.c(worker, 0x400u, 1u, 2));
 	}
 
