@@ -18,7 +18,7 @@ internal partial class Module1
 		*(int*)((nint)self + 68) = (int)notify;
 		*(sbyte*)((nint)self + 24) = 0;
 		*(sbyte*)((nint)self + 25) = 0;
-		*(int*)((nint)self + 20) = (int)(IntPtr)GCHandle.Alloc(new bw(&a, (void*)((nint)self + 12)));
+		*(int*)((nint)self + 20) = (int)(IntPtr)GCHandle.Alloc(new HttpRequester(&a, (void*)((nint)self + 12)));
 		*(int*)((nint)self + 36) = (int)(IntPtr)GCHandle.Alloc(new ag(&e, (void*)((nint)self + 28)));
 		*(int*)((nint)self + 48) = (int)(IntPtr)GCHandle.Alloc(new c9(&d, (void*)((nint)self + 40)));
 		*(int*)((nint)self + 60) = (int)(IntPtr)GCHandle.Alloc(new bd(&c, (void*)((nint)self + 52)));
@@ -72,8 +72,8 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).e(new string(*(char**)((nint)settings + 4)));
-		((bw)gCHandle.Target).g(new string(*(char**)((nint)settings + 8)));
+		((HttpRequester)gCHandle.Target).SetUser(new string(*(char**)((nint)settings + 4)));
+		((HttpRequester)gCHandle.Target).SetPassword(new string(*(char**)((nint)settings + 8)));
 		return (ba)0;
 	}
 
@@ -106,14 +106,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Keeps the progress function at offset 4 and gives the client's bw the callback that calls it.
+	/// Keeps the progress function at offset 4 and gives the client's HttpRequester the callback that calls it.
 	/// </summary>
 	internal unsafe static void a(void* self, void* progress, delegate*<long, long, void*, bool> callback)
 	{
 		*(int*)((nint)self + 4) = (int)progress;
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).a(callback, self);
+		((HttpRequester)gCHandle.Target).SetProgress(callback, self);
 	}
 
 	internal unsafe static void f(c8* self)

@@ -1596,12 +1596,12 @@ internal partial class Module1
 		{
 			return (ba)(-2147467261);
 		}
-		r item = default(r);
-		item.b = new string(*(char**)((nint)request + 8));
-		item.e = new string(*(char**)((nint)request + 20));
-		item.d = new string(*(char**)((nint)request + 16));
-		item.a = new string(*(char**)((nint)request + 4));
-		item.c = *(int*)((nint)request + 12);
+		Request item = default(Request);
+		item.Method = new string(*(char**)((nint)request + 8));
+		item.ContentType = new string(*(char**)((nint)request + 20));
+		item.Body = new string(*(char**)((nint)request + 16));
+		item.Address = new string(*(char**)((nint)request + 4));
+		item.Timeout = *(int*)((nint)request + 12);
 		item.f = *(byte*)((nint)request + 24) != 0;
 		item.g.a = *(byte*)((nint)request + 25) != 0;
 		// The record is packed, so the doubles and ints sit at offsets with no alignment. The
@@ -1621,7 +1621,7 @@ internal partial class Module1
 		// the same bytes that properties 3 and 4 set. Those properties therefore decide the two
 		// options used here. The status starts as Accepted, and whatever the call writes back to
 		// it is dropped on this path.
-		return (ba)((bw)gCHandle.Target).a(item, *(byte*)((nint)self + 12) != 0, ref status, *(byte*)((nint)self + 13) != 0);
+		return (ba)((HttpRequester)gCHandle.Target).Send(item, *(byte*)((nint)self + 12) != 0, ref status, *(byte*)((nint)self + 13) != 0);
 	}
 
 	internal unsafe static ba a(v* self, by value)
@@ -1688,7 +1688,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).a(state);
+		((HttpRequester)gCHandle.Target).SetState(state);
 		return (ba)0;
 	}
 
@@ -1698,7 +1698,7 @@ internal partial class Module1
 		GCHandle gCHandle = (GCHandle)intPtr;
 		// This is the reverse of the mapping in a(v*, by). States 12, 13, 14, 16 and 17, which the
 		// a2 setters can produce, have no native value and come back as 0.
-		return ((bw)gCHandle.Target).a() switch
+		return ((HttpRequester)gCHandle.Target).State() switch
 		{
 			(bz)0 => (by)1, 
 			(bz)1 => (by)9, 
@@ -1730,7 +1730,7 @@ internal partial class Module1
 		string text = null;
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		ba hr = ((bw)gCHandle.Target).a(index, ref text);
+		ba hr = ((HttpRequester)gCHandle.Target).Line(index, ref text);
 		if ((ba)0 != hr)
 		{
 			return hr;
@@ -1763,17 +1763,17 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		bw target = (bw)gCHandle.Target;
-		if (null == target.m())
+		HttpRequester target = (HttpRequester)gCHandle.Target;
+		if (null == target.StatusDescription())
 		{
 			return (ba)(-2147024891);
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)CoTaskMemAlloc((uint)(((bw)gCHandle2.Target).m().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((HttpRequester)gCHandle2.Target).StatusDescription().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((bw)gCHandle3.Target).m());
+		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((HttpRequester)gCHandle3.Target).StatusDescription());
 		void* source = intPtr4.ToPointer();
 		char* destination = ptr;
 		while (true)
@@ -1800,17 +1800,17 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		bw target = (bw)gCHandle.Target;
-		if (null == target.k())
+		HttpRequester target = (HttpRequester)gCHandle.Target;
+		if (null == target.ContentType())
 		{
 			return (ba)(-2147024891);
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)CoTaskMemAlloc((uint)(((bw)gCHandle2.Target).k().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((HttpRequester)gCHandle2.Target).ContentType().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((bw)gCHandle3.Target).k());
+		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((HttpRequester)gCHandle3.Target).ContentType());
 		void* source = intPtr4.ToPointer();
 		char* destination = ptr;
 		while (true)
@@ -1837,17 +1837,17 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		bw target = (bw)gCHandle.Target;
-		if (null == target.d())
+		HttpRequester target = (HttpRequester)gCHandle.Target;
+		if (null == target.Body())
 		{
 			return (ba)(-2147024891);
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)CoTaskMemAlloc((uint)(((bw)gCHandle2.Target).d().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((HttpRequester)gCHandle2.Target).Body().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((bw)gCHandle3.Target).d());
+		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((HttpRequester)gCHandle3.Target).Body());
 		void* source = intPtr4.ToPointer();
 		char* destination = ptr;
 		while (true)
@@ -1966,7 +1966,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void e(c8* self)
 	{
-		bw client = new bw();
+		HttpRequester client = new HttpRequester();
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = client;
@@ -2054,12 +2054,12 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).a(state);
+		((HttpRequester)gCHandle.Target).SetState(state);
 	}
 
 	/// <summary>
-	/// Both strings must be present, or neither is passed on, so e and g are only ever set
-	/// together.
+	/// Both strings must be present, or neither is passed on, so SetUser and SetPassword are only
+	/// ever called together.
 	/// </summary>
 	internal unsafe static void b(c8* self, sbyte* first, sbyte* second)
 	{
@@ -2067,10 +2067,10 @@ internal partial class Module1
 		{
 			IntPtr intPtr = new IntPtr(*(int*)self);
 			GCHandle gCHandle = (GCHandle)intPtr;
-			((bw)gCHandle.Target).e(new string(first));
+			((HttpRequester)gCHandle.Target).SetUser(new string(first));
 			IntPtr intPtr2 = new IntPtr(*(int*)self);
 			GCHandle gCHandle2 = (GCHandle)intPtr2;
-			((bw)gCHandle2.Target).g(new string(second));
+			((HttpRequester)gCHandle2.Target).SetPassword(new string(second));
 		}
 	}
 
@@ -2078,26 +2078,26 @@ internal partial class Module1
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		return (uint)((bw)gCHandle.Target).h();
+		return (uint)((HttpRequester)gCHandle.Target).LineCount();
 	}
 
 	internal unsafe static z a(c8* self, c8.a* source, [MarshalAs(UnmanagedType.U1)] bool firstOption, int* statusCode, [MarshalAs(UnmanagedType.U1)] bool secondOption)
 	{
 		if (0 != (nint)source && 0 != (nint)statusCode)
 		{
-			r request = default(r);
-			request.b = new string(*(sbyte**)((nint)source + 4));
-			request.e = new string(*(sbyte**)((nint)source + 16));
-			request.d = new string(*(sbyte**)((nint)source + 12));
+			Request request = default(Request);
+			request.Method = new string(*(sbyte**)((nint)source + 4));
+			request.ContentType = new string(*(sbyte**)((nint)source + 16));
+			request.Body = new string(*(sbyte**)((nint)source + 12));
 			// new string(sbyte*) decodes the bytes in the system ANSI code page. The b9 overload
 			// reads wide strings instead, and the two overloads are otherwise identical.
-			request.a = new string(*(sbyte**)source);
+			request.Address = new string(*(sbyte**)source);
 			// Only an exact 1 sets the flag, and 2 or any other nonzero value reads as false. This
 			// field is 4 bytes wide, so g.a starts at offset 24 and the doubles at offsets 25 and
 			// 33.
 			int flag = ((*(int*)((nint)source + 20) == 1) ? 1 : 0);
 			request.f = flag != 0;
-			request.c = *(int*)((nint)source + 8);
+			request.Timeout = *(int*)((nint)source + 8);
 			request.g.a = *(byte*)((nint)source + 24) != 0;
 			request.g.b = *(double*)((nint)source + 25);
 			request.g.c = *(double*)((nint)source + 33);
@@ -2108,7 +2108,7 @@ internal partial class Module1
 			HttpStatusCode status = HttpStatusCode.Accepted;
 			IntPtr intPtr = new IntPtr(*(int*)self);
 			GCHandle gCHandle = (GCHandle)intPtr;
-			*(z*)((nint)self + 16) = ((bw)gCHandle.Target).a(request, firstOption, ref status, secondOption);
+			*(z*)((nint)self + 16) = ((HttpRequester)gCHandle.Target).Send(request, firstOption, ref status, secondOption);
 			*statusCode = (int)status;
 			// The result is kept at offset 16 so that a(c8*) can return the most recent code
 			// later. It is overwritten on every call that passes the null checks.
@@ -2235,7 +2235,7 @@ internal partial class Module1
 
 	internal unsafe static void e(b9* self)
 	{
-		bw client = new bw();
+		HttpRequester client = new HttpRequester();
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
 		gCHandle.Target = client;
@@ -2321,7 +2321,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((bw)gCHandle.Target).a(state);
+		((HttpRequester)gCHandle.Target).SetState(state);
 	}
 
 	internal unsafe static void b(b9* self, char* first, char* second)
@@ -2330,10 +2330,10 @@ internal partial class Module1
 		{
 			IntPtr intPtr = new IntPtr(*(int*)self);
 			GCHandle gCHandle = (GCHandle)intPtr;
-			((bw)gCHandle.Target).e(new string(first));
+			((HttpRequester)gCHandle.Target).SetUser(new string(first));
 			IntPtr intPtr2 = new IntPtr(*(int*)self);
 			GCHandle gCHandle2 = (GCHandle)intPtr2;
-			((bw)gCHandle2.Target).g(new string(second));
+			((HttpRequester)gCHandle2.Target).SetPassword(new string(second));
 		}
 	}
 
@@ -2341,21 +2341,21 @@ internal partial class Module1
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		return (uint)((bw)gCHandle.Target).h();
+		return (uint)((HttpRequester)gCHandle.Target).LineCount();
 	}
 
 	internal unsafe static z a(b9* self, b9.a* source, [MarshalAs(UnmanagedType.U1)] bool firstOption, int* statusCode, [MarshalAs(UnmanagedType.U1)] bool secondOption)
 	{
 		if (0 != (nint)source && 0 != (nint)statusCode)
 		{
-			r request = default(r);
-			request.b = new string(*(char**)((nint)source + 4));
-			request.e = new string(*(char**)((nint)source + 16));
-			request.d = new string(*(char**)((nint)source + 12));
-			request.a = new string(*(char**)source);
+			Request request = default(Request);
+			request.Method = new string(*(char**)((nint)source + 4));
+			request.ContentType = new string(*(char**)((nint)source + 16));
+			request.Body = new string(*(char**)((nint)source + 12));
+			request.Address = new string(*(char**)source);
 			int flag = ((*(int*)((nint)source + 20) == 1) ? 1 : 0);
 			request.f = flag != 0;
-			request.c = *(int*)((nint)source + 8);
+			request.Timeout = *(int*)((nint)source + 8);
 			request.g.a = *(byte*)((nint)source + 24) != 0;
 			request.g.b = *(double*)((nint)source + 25);
 			request.g.c = *(double*)((nint)source + 33);
@@ -2366,7 +2366,7 @@ internal partial class Module1
 			HttpStatusCode status = HttpStatusCode.Accepted;
 			IntPtr intPtr = new IntPtr(*(int*)self);
 			GCHandle gCHandle = (GCHandle)intPtr;
-			*(z*)((nint)self + 16) = ((bw)gCHandle.Target).a(request, firstOption, ref status, secondOption);
+			*(z*)((nint)self + 16) = ((HttpRequester)gCHandle.Target).Send(request, firstOption, ref status, secondOption);
 			*statusCode = (int)status;
 			return *(z*)((nint)self + 16);
 		}

@@ -2,21 +2,22 @@ using System;
 using System.Net;
 
 /// <summary>
-/// What the three senders share: their settings, the first of them the address, and a bw that
-/// posts the other settings and a request's fields to that address, one per line.
+/// What the three senders share: their settings, the first of them the address, and an
+/// HttpRequester that posts the other settings and a request's fields to that address, one per
+/// line.
 /// </summary>
 internal unsafe class cy
 {
 	private readonly string[] settings;
 
-	private readonly bw client;
+	private readonly HttpRequester client;
 
 	private bool applied;
 
 	internal cy(int count, delegate*<int, void*, bool> callback, void* instance)
 	{
 		settings = new string[count];
-		client = new bw(callback, instance);
+		client = new HttpRequester(callback, instance);
 	}
 
 	internal void a(int index, string value)
@@ -36,13 +37,13 @@ internal unsafe class cy
 		{
 			return (ba)(-2147418113);
 		}
-		r request = default(r);
-		request.a = settings[0];
-		request.b = "POST";
-		request.d = string.Join("\n", settings, 1, settings.Length - 1) + "\n" + string.Join("\n", fields);
-		request.e = "text/plain";
+		Request request = default(Request);
+		request.Address = settings[0];
+		request.Method = "POST";
+		request.Body = string.Join("\n", settings, 1, settings.Length - 1) + "\n" + string.Join("\n", fields);
+		request.ContentType = "text/plain";
 		HttpStatusCode status = 0;
-		client.a(request, true, ref status, false);
+		client.Send(request, true, ref status, false);
 		return ((int)status / 100 == 2) ? ((ba)0) : ((ba)(-2147467259));
 	}
 }

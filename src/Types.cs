@@ -93,11 +93,11 @@ internal struct da
 	internal bool e;
 }
 
-internal struct r
+internal struct Request
 {
-	internal string a, b;
-	internal int c;
-	internal string d, e;
+	internal string Address, Method;
+	internal int Timeout;
+	internal string Body, ContentType;
 	internal bool f;
 	internal cn g;
 	internal co h;

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using Xunit;
 using static Native;
 
-/// <summary>Component 1 and the c8 and b9 clients: the HTTP client bw, against the echo server.</summary>
+/// <summary>Component 1 and the c8 and b9 clients: the HTTP client HttpRequester, against the echo server.</summary>
 public unsafe class ClientTests
 {
 	private static string Read(am* client, int property)
@@ -69,7 +69,7 @@ public unsafe class ClientTests
 				return answer;
 			})));
 			Module1.a(client, (a2)7);
-			Assert.Equal((bz)7, ((bw)GCHandle.FromIntPtr((IntPtr)(*(int*)client)).Target).a());
+			Assert.Equal((bz)7, ((HttpRequester)GCHandle.FromIntPtr((IntPtr)(*(int*)client)).Target).State());
 			Module1.b(client, (sbyte*)Ansi("user"), (sbyte*)Ansi("secret"));
 			int* request = Example.Record(3, 54, Ansi(server.Address + "notes"), Ansi("POST"), 5000, Ansi("one\ntwo"), Ansi("text/plain"));
 			int status;

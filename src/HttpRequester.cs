@@ -8,7 +8,7 @@ using System.Text;
 /// The HTTP client behind component 1 and the c8 and b9 clients. It keeps the last response: its
 /// status description, content type, body and the body's lines.
 /// </summary>
-internal unsafe class bw
+internal unsafe class HttpRequester
 {
 	private readonly delegate*<int, void*, bool> callback;
 
@@ -32,63 +32,63 @@ internal unsafe class bw
 
 	private List<string> lines = new List<string>();
 
-	internal bw()
+	internal HttpRequester()
 	{
 	}
 
-	internal bw(delegate*<int, void*, bool> callback, void* instance)
+	internal HttpRequester(delegate*<int, void*, bool> callback, void* instance)
 	{
 		this.callback = callback;
 		this.instance = instance;
 	}
 
-	internal void a(delegate*<long, long, void*, bool> progress, void* instance)
+	internal void SetProgress(delegate*<long, long, void*, bool> progress, void* instance)
 	{
 		this.progress = progress;
 		progressInstance = instance;
 	}
 
-	internal void e(string user)
+	internal void SetUser(string user)
 	{
 		this.user = user;
 	}
 
-	internal void g(string password)
+	internal void SetPassword(string password)
 	{
 		this.password = password;
 	}
 
-	internal void a(bz state)
+	internal void SetState(bz state)
 	{
 		this.state = state;
 	}
 
-	internal bz a()
+	internal bz State()
 	{
 		return state;
 	}
 
-	internal string m()
+	internal string StatusDescription()
 	{
 		return description;
 	}
 
-	internal string k()
+	internal string ContentType()
 	{
 		return contentType;
 	}
 
-	internal string d()
+	internal string Body()
 	{
 		return body;
 	}
 
-	internal int h()
+	internal int LineCount()
 	{
 		return lines.Count;
 	}
 
-	internal ba a(int index, ref string line)
+	internal ba Line(int index, ref string line)
 	{
 		if (index < 0 || index >= lines.Count)
 		{
@@ -103,17 +103,17 @@ internal unsafe class bw
 	/// 0x40000001 with no response, 0x40000003 when a callback answered false, and 0x40000005
 	/// without an address.
 	/// </summary>
-	internal z a(r request, bool firstOption, ref HttpStatusCode status, bool secondOption)
+	internal z Send(Request request, bool firstOption, ref HttpStatusCode status, bool secondOption)
 	{
-		if (string.IsNullOrEmpty(request.a))
+		if (string.IsNullOrEmpty(request.Address))
 		{
 			return (z)1073741829;
 		}
-		HttpWebRequest web = (HttpWebRequest)WebRequest.Create(request.a);
-		web.Method = string.IsNullOrEmpty(request.b) ? "GET" : request.b;
-		if (request.c > 0)
+		HttpWebRequest web = (HttpWebRequest)WebRequest.Create(request.Address);
+		web.Method = string.IsNullOrEmpty(request.Method) ? "GET" : request.Method;
+		if (request.Timeout > 0)
 		{
-			web.Timeout = request.c;
+			web.Timeout = request.Timeout;
 		}
 		web.AllowAutoRedirect = firstOption;
 		web.KeepAlive = secondOption;
@@ -124,10 +124,10 @@ internal unsafe class bw
 		HttpWebResponse response;
 		try
 		{
-			if (!string.IsNullOrEmpty(request.d))
+			if (!string.IsNullOrEmpty(request.Body))
 			{
-				byte[] content = Encoding.UTF8.GetBytes(request.d);
-				web.ContentType = request.e;
+				byte[] content = Encoding.UTF8.GetBytes(request.Body);
+				web.ContentType = request.ContentType;
 				using (Stream stream = web.GetRequestStream())
 				{
 					stream.Write(content, 0, content.Length);
