@@ -19,7 +19,7 @@ internal partial class Module1
 		*(sbyte*)((nint)self + 24) = 0;
 		*(sbyte*)((nint)self + 25) = 0;
 		*(int*)((nint)self + 20) = (int)(IntPtr)GCHandle.Alloc(new HttpRequester(&a, (void*)((nint)self + 12)));
-		*(int*)((nint)self + 36) = (int)(IntPtr)GCHandle.Alloc(new ag(&e, (void*)((nint)self + 28)));
+		*(int*)((nint)self + 36) = (int)(IntPtr)GCHandle.Alloc(new EntryStore(&e, (void*)((nint)self + 28)));
 		*(int*)((nint)self + 48) = (int)(IntPtr)GCHandle.Alloc(new c9(&d, (void*)((nint)self + 40)));
 		*(int*)((nint)self + 60) = (int)(IntPtr)GCHandle.Alloc(new bd(&c, (void*)((nint)self + 52)));
 		*(int*)((nint)self + 72) = (int)(IntPtr)GCHandle.Alloc(new cx(&b, (void*)((nint)self + 64)));
@@ -81,8 +81,8 @@ internal partial class Module1
 	{
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		*value = ((ag)gCHandle.Target).f();
-		*data = ((ag)gCHandle.Target).g();
+		*value = ((EntryStore)gCHandle.Target).Count();
+		*data = ((EntryStore)gCHandle.Target).Changed();
 		return (ba)0;
 	}
 

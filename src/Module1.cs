@@ -552,19 +552,19 @@ internal partial class Module1
 		string text1 = new string(*(char**)((nint)settings + 4));
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((ag)gCHandle.Target).d(text1);
+		((EntryStore)gCHandle.Target).d(text1);
 		string text2 = new string(*(char**)((nint)settings + 12));
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		((ag)gCHandle2.Target).b(text2);
+		((EntryStore)gCHandle2.Target).b(text2);
 		string text3 = new string(*(char**)((nint)settings + 16));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		((ag)gCHandle3.Target).e(text3);
+		((EntryStore)gCHandle3.Target).e(text3);
 		string text4 = new string(*(char**)((nint)settings + 20));
 		IntPtr intPtr4 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle4 = (GCHandle)intPtr4;
-		((ag)gCHandle4.Target).c(text4);
+		((EntryStore)gCHandle4.Target).c(text4);
 		bool option;
 		// The first int of the settings record is its size, so the byte at offset 24 is read only
 		// when the record extends past it. For example, a size of 24 yields false and a size of 28
@@ -579,7 +579,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr5 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle5 = (GCHandle)intPtr5;
-		return ((ag)gCHandle5.Target).a(option);
+		return ((EntryStore)gCHandle5.Target).Open(option);
 	}
 
 	internal unsafe static ba a(af* self, u* request)
@@ -588,29 +588,29 @@ internal partial class Module1
 		{
 			return (ba)(-2147467261);
 		}
-		ab item = default(ab);
+		EntryRecord item = default(EntryRecord);
 		item.a = false;
 		item.b = new string(*(char**)((nint)request + 4));
 		item.c = new string(*(char**)((nint)request + 8));
 		item.d = new string(*(char**)((nint)request + 12));
-		// The native kind is one-based, so values 1 to 4 map to an values 0 to 3; 3, for example,
-		// becomes 2. Zero gets the invalid-argument code, and any other value gets the unsupported
-		// code.
+		// The native kind is one-based, so values 1 to 4 map to EntryKind values 0 to 3; 3, for
+		// example, becomes 2. Zero gets the invalid-argument code, and any other value gets the
+		// unsupported code.
 		switch (*(int*)((nint)request + 16))
 		{
 		case 0:
 			return (ba)(-2147024809);
 		case 1:
-			item.f = (an)0;
+			item.Kind = (EntryKind)0;
 			break;
 		case 2:
-			item.f = (an)1;
+			item.Kind = (EntryKind)1;
 			break;
 		case 3:
-			item.f = (an)2;
+			item.Kind = (EntryKind)2;
 			break;
 		case 4:
-			item.f = (an)3;
+			item.Kind = (EntryKind)3;
 			break;
 		default:
 			return (ba)(-2147467263);
@@ -620,7 +620,7 @@ internal partial class Module1
 		item.g = new string('\0', 0);
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		return ((ag)gCHandle.Target).c(item);
+		return ((EntryStore)gCHandle.Target).Add(item);
 	}
 
 	internal unsafe static ba a(af* self, av* request)
@@ -629,17 +629,17 @@ internal partial class Module1
 		{
 			return (ba)(-2147467261);
 		}
-		ab item = default(ab);
+		EntryRecord item = default(EntryRecord);
 		item.a = true;
 		item.b = new string(*(char**)((nint)request + 4));
 		item.c = new string('\0', 0);
 		item.d = new string(*(char**)((nint)request + 8));
 		item.e = new string('\0', 0);
-		item.f = (an)0;
+		item.Kind = (EntryKind)0;
 		item.g = new string(*(char**)((nint)request + 12));
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		return ((ag)gCHandle.Target).c(item);
+		return ((EntryStore)gCHandle.Target).Add(item);
 	}
 
 	internal unsafe static ba b(af* self, a8* settings)
@@ -650,7 +650,7 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		ag target = (ag)gCHandle.Target;
+		EntryStore target = (EntryStore)gCHandle.Target;
 		// All three strings are checked before any buffer is allocated. A missing value therefore
 		// returns with no outputs written and nothing allocated.
 		if (null == target.o())
@@ -659,14 +659,14 @@ internal partial class Module1
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		ag target2 = (ag)gCHandle2.Target;
+		EntryStore target2 = (EntryStore)gCHandle2.Target;
 		if (null == target2.l())
 		{
 			return (ba)(-2147024891);
 		}
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		ag target3 = (ag)gCHandle3.Target;
+		EntryStore target3 = (EntryStore)gCHandle3.Target;
 		if (null == target3.m())
 		{
 			return (ba)(-2147024891);
@@ -676,10 +676,10 @@ internal partial class Module1
 		// Each buffer holds two bytes per char plus a two-byte terminator, so "abc" needs 8 bytes.
 		// The copy loop writes the terminator and then stops. The temporary HGlobal copy is freed
 		// afterwards, and the buffer from b(uint) is handed to the native caller.
-		char* ptr = (char*)CoTaskMemAlloc((uint)(((ag)gCHandle4.Target).o().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((EntryStore)gCHandle4.Target).o().Length * 2 + 2));
 		IntPtr intPtr5 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle5 = (GCHandle)intPtr5;
-		char* ptr2 = (char*)CoTaskMemAlloc((uint)(((ag)gCHandle5.Target).l().Length * 2 + 2));
+		char* ptr2 = (char*)CoTaskMemAlloc((uint)(((EntryStore)gCHandle5.Target).l().Length * 2 + 2));
 		char* ptr3 = (char*)CoTaskMemAlloc((uint)(en((be*)((nint)self + 8)).m().Length * 2 + 2));
 		IntPtr intPtr6 = Marshal.StringToHGlobalUni(en((be*)((nint)self + 8)).o());
 		IntPtr intPtr7 = Marshal.StringToHGlobalUni(en((be*)((nint)self + 8)).l());
@@ -743,7 +743,7 @@ internal partial class Module1
 		GCHandle gCHandle = (GCHandle)intPtr;
 		// When the managed call fails, its result is returned and the output pointer is left
 		// untouched.
-		ba hr = ((ag)gCHandle.Target).a(ref text);
+		ba hr = ((EntryStore)gCHandle.Target).Last(ref text);
 		if ((ba)0 != hr)
 		{
 			return hr;
@@ -776,17 +776,17 @@ internal partial class Module1
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		ag target = (ag)gCHandle.Target;
+		EntryStore target = (EntryStore)gCHandle.Target;
 		if (null == target.n())
 		{
 			return (ba)(-2147024891);
 		}
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		char* ptr = (char*)CoTaskMemAlloc((uint)(((ag)gCHandle2.Target).n().Length * 2 + 2));
+		char* ptr = (char*)CoTaskMemAlloc((uint)(((EntryStore)gCHandle2.Target).n().Length * 2 + 2));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((ag)gCHandle3.Target).n());
+		IntPtr intPtr4 = Marshal.StringToHGlobalUni(((EntryStore)gCHandle3.Target).n());
 		void* source = intPtr4.ToPointer();
 		char* destination = ptr;
 		while (true)
@@ -811,10 +811,10 @@ internal partial class Module1
 		{
 			return (ba)(-2147467261);
 		}
-		cf entry = null;
+		Entry entry = null;
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		ba hr = ((ag)gCHandle.Target).a(index, ref entry);
+		ba hr = ((EntryStore)gCHandle.Target).Get(index, ref entry);
 		if ((ba)0 != hr)
 		{
 			return hr;
@@ -906,7 +906,7 @@ internal partial class Module1
 		*(int*)((nint)item + 12) = (int)ptr3;
 		*(int*)((nint)item + 16) = (int)ptr4;
 		*(int*)((nint)item + 24) = (int)ptr5;
-		*(int*)((nint)item + 20) = entry.f();
+		*(int*)((nint)item + 20) = entry.Kind();
 		return (ba)0;
 	}
 
@@ -916,8 +916,8 @@ internal partial class Module1
 		{
 			return (ba)(-2147467261);
 		}
-		cf entry = null;
-		br query = default(br);
+		Entry entry = null;
+		EntryQuery query = default(EntryQuery);
 		query.a = new string(*(char**)((nint)request + 4));
 		query.b = new string(*(char**)((nint)request + 8));
 		query.c = new string(*(char**)((nint)request + 12));
@@ -926,23 +926,23 @@ internal partial class Module1
 		case 0:
 			return (ba)(-2147024809);
 		case 1:
-			query.d = (an)0;
+			query.Kind = (EntryKind)0;
 			break;
 		case 2:
-			query.d = (an)1;
+			query.Kind = (EntryKind)1;
 			break;
 		case 3:
-			query.d = (an)2;
+			query.Kind = (EntryKind)2;
 			break;
 		case 4:
-			query.d = (an)3;
+			query.Kind = (EntryKind)3;
 			break;
 		default:
 			return (ba)(-2147467263);
 		}
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		ba hr = ((ag)gCHandle.Target).a(query, ref entry);
+		ba hr = ((EntryStore)gCHandle.Target).Find(query, ref entry);
 		// Only a result with one of its top four bits set counts as a failure. A nonzero result
 		// with those bits clear, such as 0x00000001, still has its strings copied out and is
 		// returned to the caller.
@@ -1035,7 +1035,7 @@ internal partial class Module1
 		*(int*)((nint)request + 32) = (int)ptr3;
 		*(int*)((nint)request + 36) = (int)ptr4;
 		*(int*)((nint)request + 44) = (int)ptr5;
-		*(int*)((nint)request + 40) = entry.f();
+		*(int*)((nint)request + 40) = entry.Kind();
 		return hr;
 	}
 
@@ -1044,11 +1044,11 @@ internal partial class Module1
 	{
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		ag target = (ag)gCHandle.Target;
+		EntryStore target = (EntryStore)gCHandle.Target;
 		bool value = false;
 		// A nonzero status turns into false, so a caller cannot tell a failure from a false
 		// answer.
-		if ((aa)0 != target.a(ref value))
+		if ((aa)0 != target.Option(ref value))
 		{
 			return false;
 		}
@@ -1057,7 +1057,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// This overload reads the same four strings as a(af*, a8*). It ignores the option byte and
-	/// finishes with k() instead of a(bool).
+	/// finishes with Open() instead of Open(bool).
 	/// </summary>
 	internal unsafe static ba em(af* self, a8* settings)
 	{
@@ -1068,22 +1068,22 @@ internal partial class Module1
 		string text1 = new string(*(char**)((nint)settings + 4));
 		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle = (GCHandle)intPtr;
-		((ag)gCHandle.Target).d(text1);
+		((EntryStore)gCHandle.Target).d(text1);
 		string text2 = new string(*(char**)((nint)settings + 12));
 		IntPtr intPtr2 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle2 = (GCHandle)intPtr2;
-		((ag)gCHandle2.Target).b(text2);
+		((EntryStore)gCHandle2.Target).b(text2);
 		string text3 = new string(*(char**)((nint)settings + 16));
 		IntPtr intPtr3 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle3 = (GCHandle)intPtr3;
-		((ag)gCHandle3.Target).e(text3);
+		((EntryStore)gCHandle3.Target).e(text3);
 		string text4 = new string(*(char**)((nint)settings + 20));
 		IntPtr intPtr4 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle4 = (GCHandle)intPtr4;
-		((ag)gCHandle4.Target).c(text4);
+		((EntryStore)gCHandle4.Target).c(text4);
 		IntPtr intPtr5 = new IntPtr(*(int*)((nint)self + 8));
 		GCHandle gCHandle5 = (GCHandle)intPtr5;
-		return ((ag)gCHandle5.Target).k();
+		return ((EntryStore)gCHandle5.Target).Open();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1101,11 +1101,11 @@ internal partial class Module1
 		*(int*)self = 0;
 	}
 
-	internal unsafe static ag en(be* self)
+	internal unsafe static EntryStore en(be* self)
 	{
 		IntPtr intPtr = new IntPtr(*(int*)self);
 		GCHandle gCHandle = (GCHandle)intPtr;
-		return (ag)gCHandle.Target;
+		return (EntryStore)gCHandle.Target;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -50,7 +50,7 @@ internal struct b9
 internal enum ba { }
 internal enum z : uint { }
 internal enum aa { }
-internal enum an { }
+internal enum EntryKind { }
 internal enum ak { }
 internal enum by { }
 internal enum bz { }
@@ -67,18 +67,18 @@ internal class b6
 internal class cq { }
 
 // Managed records that the glue fills from the native ones.
-internal struct ab
+internal struct EntryRecord
 {
 	internal bool a;
 	internal string b, c, d, e;
-	internal an f;
+	internal EntryKind Kind;
 	internal string g;
 }
 
-internal struct br
+internal struct EntryQuery
 {
 	internal string a, b, c;
-	internal an d;
+	internal EntryKind Kind;
 }
 
 internal struct bm

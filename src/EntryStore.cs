@@ -5,13 +5,13 @@ using System.Collections.Generic;
 /// The in-memory store of entries behind component 2. It opens with its four settings and keeps
 /// one entry for each first string and kind.
 /// </summary>
-internal unsafe class ag
+internal unsafe class EntryStore
 {
 	private readonly delegate*<int, void*, bool> callback;
 
 	private readonly void* instance;
 
-	private readonly List<ab> entries = new List<ab>();
+	private readonly List<EntryRecord> entries = new List<EntryRecord>();
 
 	private string name;
 
@@ -29,7 +29,7 @@ internal unsafe class ag
 
 	private long changed;
 
-	internal ag(delegate*<int, void*, bool> callback, void* instance)
+	internal EntryStore(delegate*<int, void*, bool> callback, void* instance)
 	{
 		this.callback = callback;
 		this.instance = instance;
@@ -75,19 +75,19 @@ internal unsafe class ag
 		return fourth;
 	}
 
-	internal ba a(bool option)
+	internal ba Open(bool option)
 	{
 		open = !string.IsNullOrEmpty(name);
 		this.option = option;
 		return open ? ((ba)0) : ((ba)(-2147024809));
 	}
 
-	internal ba k()
+	internal ba Open()
 	{
-		return a(false);
+		return Open(false);
 	}
 
-	internal ba c(ab item)
+	internal ba Add(EntryRecord item)
 	{
 		if (!open)
 		{
@@ -97,7 +97,7 @@ internal unsafe class ag
 		{
 			return (ba)(-2147024809);
 		}
-		entries.RemoveAll((ab entry) => entry.b == item.b && entry.f == item.f);
+		entries.RemoveAll((EntryRecord entry) => entry.b == item.b && entry.Kind == item.Kind);
 		entries.Add(item);
 		last = item.b;
 		changed = DateTime.UtcNow.ToFileTimeUtc();
@@ -108,13 +108,13 @@ internal unsafe class ag
 		return (ba)0;
 	}
 
-	internal ba a(int index, ref cf entry)
+	internal ba Get(int index, ref Entry entry)
 	{
 		if (index < 0 || index >= entries.Count)
 		{
 			return (ba)(-2147024637);
 		}
-		entry = new cf(entries[index]);
+		entry = new Entry(entries[index]);
 		return (ba)0;
 	}
 
@@ -122,19 +122,19 @@ internal unsafe class ag
 	/// S_OK for an entry that matches the whole query, S_FALSE for one that matches its first
 	/// string and kind only, and ERROR_NOT_FOUND otherwise.
 	/// </summary>
-	internal ba a(br query, ref cf entry)
+	internal ba Find(EntryQuery query, ref Entry entry)
 	{
-		int full = entries.FindIndex((ab item) => item.b == query.a && item.c == query.b && item.d == query.c && item.f == query.d);
-		int partial = entries.FindIndex((ab item) => item.b == query.a && item.f == query.d);
+		int full = entries.FindIndex((EntryRecord item) => item.b == query.a && item.c == query.b && item.d == query.c && item.Kind == query.Kind);
+		int partial = entries.FindIndex((EntryRecord item) => item.b == query.a && item.Kind == query.Kind);
 		if (partial < 0)
 		{
 			return (ba)(-2147023728);
 		}
-		entry = new cf(entries[(full < 0) ? partial : full]);
+		entry = new Entry(entries[(full < 0) ? partial : full]);
 		return (full < 0) ? ((ba)1) : ((ba)0);
 	}
 
-	internal ba a(ref string text)
+	internal ba Last(ref string text)
 	{
 		if (last == null)
 		{
@@ -144,7 +144,7 @@ internal unsafe class ag
 		return (ba)0;
 	}
 
-	internal aa a(ref bool value)
+	internal aa Option(ref bool value)
 	{
 		if (!open)
 		{
@@ -154,12 +154,12 @@ internal unsafe class ag
 		return (aa)0;
 	}
 
-	internal int f()
+	internal int Count()
 	{
 		return entries.Count;
 	}
 
-	internal long g()
+	internal long Changed()
 	{
 		return changed;
 	}
@@ -168,11 +168,11 @@ internal unsafe class ag
 /// <summary>
 /// An entry of the store, read by the glue through its accessors.
 /// </summary>
-internal class cf
+internal class Entry
 {
-	private readonly ab item;
+	private readonly EntryRecord item;
 
-	internal cf(ab item)
+	internal Entry(EntryRecord item)
 	{
 		this.item = item;
 	}
@@ -202,8 +202,8 @@ internal class cf
 		return item.e ?? string.Empty;
 	}
 
-	internal int f()
+	internal int Kind()
 	{
-		return (int)item.f + 1;
+		return (int)item.Kind + 1;
 	}
 }
