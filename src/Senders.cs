@@ -6,7 +6,7 @@ using System.Net;
 /// HttpRequester that posts the other settings and a request's fields to that address, one per
 /// line.
 /// </summary>
-internal unsafe class cy
+internal unsafe class Sender
 {
 	private readonly string[] settings;
 
@@ -14,24 +14,24 @@ internal unsafe class cy
 
 	private bool applied;
 
-	internal cy(int count, delegate*<int, void*, bool> callback, void* instance)
+	internal Sender(int count, delegate*<int, void*, bool> callback, void* instance)
 	{
 		settings = new string[count];
 		client = new HttpRequester(callback, instance);
 	}
 
-	internal void a(int index, string value)
+	internal void Set(int index, string value)
 	{
 		settings[index] = value;
 	}
 
-	internal ba a()
+	internal ba Apply()
 	{
 		applied = Uri.TryCreate(settings[0], UriKind.Absolute, out Uri address) && address.Scheme == Uri.UriSchemeHttp;
 		return applied ? ((ba)0) : ((ba)(-2147024809));
 	}
 
-	internal ba a(params string[] fields)
+	internal ba Send(params string[] fields)
 	{
 		if (!applied)
 		{
@@ -48,7 +48,7 @@ internal unsafe class cy
 	}
 }
 
-internal unsafe class c9 : cy
+internal unsafe class c9 : Sender
 {
 	internal c9(delegate*<int, void*, bool> callback, void* instance)
 		: base(3, callback, instance)
@@ -57,31 +57,31 @@ internal unsafe class c9 : cy
 
 	internal void d(string value)
 	{
-		a(0, value);
+		Set(0, value);
 	}
 
 	internal void c(string value)
 	{
-		a(1, value);
+		Set(1, value);
 	}
 
 	internal void b(string value)
 	{
-		a(2, value);
+		Set(2, value);
 	}
 
 	internal ba d()
 	{
-		return a();
+		return Apply();
 	}
 
 	internal ba b(bm item)
 	{
-		return a(item.a, item.b, item.c, item.d, item.e ? "1" : "0");
+		return Send(item.a, item.b, item.c, item.d, item.e ? "1" : "0");
 	}
 }
 
-internal unsafe class bd : cy
+internal unsafe class bd : Sender
 {
 	internal bd(delegate*<int, void*, bool> callback, void* instance)
 		: base(4, callback, instance)
@@ -90,36 +90,36 @@ internal unsafe class bd : cy
 
 	internal void d(string value)
 	{
-		a(0, value);
+		Set(0, value);
 	}
 
 	internal void b(string value)
 	{
-		a(1, value);
+		Set(1, value);
 	}
 
 	internal void a(string value)
 	{
-		a(2, value);
+		Set(2, value);
 	}
 
 	internal void c(string value)
 	{
-		a(3, value);
+		Set(3, value);
 	}
 
 	internal ba c()
 	{
-		return a();
+		return Apply();
 	}
 
 	internal ba b(da item)
 	{
-		return a(item.a, item.b, item.c, item.d, item.e ? "1" : "0");
+		return Send(item.a, item.b, item.c, item.d, item.e ? "1" : "0");
 	}
 }
 
-internal unsafe class cx : cy
+internal unsafe class cx : Sender
 {
 	internal cx(delegate*<int, void*, bool> callback, void* instance)
 		: base(6, callback, instance)
@@ -128,41 +128,41 @@ internal unsafe class cx : cy
 
 	internal void c(string value)
 	{
-		a(0, value);
+		Set(0, value);
 	}
 
 	internal void f(string value)
 	{
-		a(1, value);
+		Set(1, value);
 	}
 
 	internal void i(string value)
 	{
-		a(2, value);
+		Set(2, value);
 	}
 
 	internal void b(string value)
 	{
-		a(3, value);
+		Set(3, value);
 	}
 
 	internal void d(string value)
 	{
-		a(4, value);
+		Set(4, value);
 	}
 
 	internal void e(string value)
 	{
-		a(5, value);
+		Set(5, value);
 	}
 
 	internal ba c()
 	{
-		return a();
+		return Apply();
 	}
 
 	internal ba g(string text)
 	{
-		return a(text);
+		return Send(text);
 	}
 }
