@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 
-// The bs worker: a thread with a message queue. Offset 8 holds the thread's id, 12 the start
+// The worker: a thread with a message queue. Offset 8 holds the thread's id, 12 the start
 // event, 16 the result of the start hook g, and 20 the period in milliseconds.
 internal partial class Module1
 {
@@ -17,7 +17,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint timeBeginPeriod(int p0);
 
-	internal unsafe static int d(bs* self)
+	internal unsafe static int d(Worker* self)
 	{
 		void* handle = CreateEventW(null, 1, 0, null);
 		*(int*)((nint)self + 12) = (int)handle;
@@ -28,13 +28,13 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int c(bs* self)
+	internal unsafe static int c(Worker* self)
 	{
 		new Thread(() => k(self)) { IsBackground = true }.Start();
 		return 0;
 	}
 
-	internal unsafe static int b(bs* self)
+	internal unsafe static int b(Worker* self)
 	{
 		WaitForSingleObject(*(void**)((nint)self + 12), uint.MaxValue);
 		return *(int*)((nint)self + 16);
@@ -42,9 +42,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// The worker's loop. A timeout runs e, WM_QUIT runs f and ends the loop, and any other message
-	/// goes to a(bs*, uint, uint, int).
+	/// goes to a(Worker*, uint, uint, int).
 	/// </summary>
-	internal unsafe static void k(bs* self)
+	internal unsafe static void k(Worker* self)
 	{
 		MSG message;
 		*(uint*)((nint)self + 8) = GetCurrentThreadId();

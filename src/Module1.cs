@@ -1881,7 +1881,7 @@ internal partial class Module1
 		*(int*)self = 0;
 	}
 
-	internal unsafe static int j(bs* self)
+	internal unsafe static int j(Worker* self)
 	{
 		// The steps run in this order: d, then b with the int at offset 20, then c, then b(self).
 		// The first negative result stops the sequence and is returned.
@@ -1900,7 +1900,7 @@ internal partial class Module1
 		return hr;
 	}
 
-	internal unsafe static int c(bs* self, uint message, uint wParam, int lParam)
+	internal unsafe static int c(Worker* self, uint message, uint wParam, int lParam)
 	{
 		if (0 == PostThreadMessageW((uint)(*(int*)((nint)self + 8)), message, wParam, lParam))
 		{
@@ -1919,20 +1919,20 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal unsafe static int g(bs* self)
+	internal unsafe static int g(Worker* self)
 	{
 		return 0;
 	}
 
-	internal unsafe static void f(bs* self)
+	internal unsafe static void f(Worker* self)
 	{
 	}
 
-	internal unsafe static void a(bs* self, uint message, uint wParam, int lParam)
+	internal unsafe static void a(Worker* self, uint message, uint wParam, int lParam)
 	{
 	}
 
-	internal unsafe static void e(bs* self)
+	internal unsafe static void e(Worker* self)
 	{
 	}
 

@@ -28,7 +28,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ax { }
 [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct cu { }
 [StructLayout(LayoutKind.Sequential, Size = 55)] internal struct cg { }
-[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct bs { }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct Worker { }
 [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct MSG { }
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct HWND { }
 [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct SECURITY_ATTRIBUTES { }

@@ -1,14 +1,14 @@
 using System.Threading;
 using Xunit;
 
-/// <summary>The bs worker: a thread with a message queue.</summary>
+/// <summary>The worker: a thread with a message queue.</summary>
 public unsafe class WorkerTests
 {
 	private const int InvalidThreadId = unchecked((int)0x800705A4);
 
-	private static bs* Start()
+	private static Worker* Start()
 	{
-		bs* worker = (bs*)Example.Record(0, 28);
+		Worker* worker = (Worker*)Example.Record(0, 28);
 		*(int*)((byte*)worker + 20) = 5;
 		Assert.Equal(0, Module1.j(worker));
 		return worker;
@@ -17,7 +17,7 @@ public unsafe class WorkerTests
 	[Fact]
 	public void StartsAThreadThatTakesMessages()
 	{
-		bs* worker = Start();
+		Worker* worker = Start();
 		uint thread = *(uint*)((byte*)worker + 8);
 		Assert.NotEqual(0u, thread);
 		Assert.NotEqual(Module1.GetCurrentThreadId(), thread);
@@ -27,7 +27,7 @@ public unsafe class WorkerTests
 	[Fact]
 	public void QuitEndsTheWorkerAndItsQueue()
 	{
-		bs* worker = Start();
+		Worker* worker = Start();
 		Assert.Equal(0, Module1.c(worker, 0x400u, 0u, 0));
 		Assert.Equal(0, Module1.c(worker, 18u, 0u, 0));
 		int result = 0;
@@ -37,7 +37,7 @@ public unsafe class WorkerTests
 			result = Module1.c(worker, 0x400u, 0u, 0);
 		}
 		Assert.Equal(InvalidThreadId, result);
-		bs* never = (bs*)Example.Record(0, 28);
+		Worker* never = (Worker*)Example.Record(0, 28);
 		*(int*)((byte*)never + 8) = -1;
 		Assert.Equal(InvalidThreadId, Module1.c(never, 0x400u, 0u, 0));
 	}
