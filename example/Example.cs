@@ -20,9 +20,9 @@ internal static unsafe class Example
 			c8* client = Module1.c((c8*)Module1.malloc(20u), null);
 			int* request = Record(3, 54, Marshal.StringToHGlobalAnsi(server.Address + "example"), Marshal.StringToHGlobalAnsi("POST"), 0, Marshal.StringToHGlobalAnsi("one\ntwo"), Marshal.StringToHGlobalAnsi("text/plain"));
 			int status;
-			z result = Module1.a(client, (c8.a*)request, true, &status, false);
-			a4 category;
-			c0 detail;
+			RequestResult result = Module1.a(client, (c8.a*)request, true, &status, false);
+			ResultCategory category;
+			ResultDetail detail;
 			Module1.a(client, result, &category, &detail);
 			Console.WriteLine("request: status {0}, category {1}, {2} lines", status, (int)category, Module1.b(client));
 			Module1.a(client, 1u);

@@ -103,11 +103,11 @@ internal unsafe class HttpRequester
 	/// 0x40000001 with no response, 0x40000003 when a callback answered false, and 0x40000005
 	/// without an address.
 	/// </summary>
-	internal z Send(Request request, bool firstOption, ref HttpStatusCode status, bool secondOption)
+	internal RequestResult Send(Request request, bool firstOption, ref HttpStatusCode status, bool secondOption)
 	{
 		if (string.IsNullOrEmpty(request.Address))
 		{
-			return (z)1073741829;
+			return (RequestResult)1073741829;
 		}
 		HttpWebRequest web = (HttpWebRequest)WebRequest.Create(request.Address);
 		web.Method = string.IsNullOrEmpty(request.Method) ? "GET" : request.Method;
@@ -141,7 +141,7 @@ internal unsafe class HttpRequester
 		}
 		catch (WebException)
 		{
-			return (z)1073741825;
+			return (RequestResult)1073741825;
 		}
 		using (response)
 		{
@@ -171,9 +171,9 @@ internal unsafe class HttpRequester
 			}
 			if (!answered)
 			{
-				return (z)1073741827;
+				return (RequestResult)1073741827;
 			}
-			return ((int)status / 100 == 2) ? ((z)0) : ((z)1073741826);
+			return ((int)status / 100 == 2) ? ((RequestResult)0) : ((RequestResult)1073741826);
 		}
 	}
 }

@@ -2081,7 +2081,7 @@ internal partial class Module1
 		return (uint)((HttpRequester)gCHandle.Target).LineCount();
 	}
 
-	internal unsafe static z a(c8* self, c8.a* source, [MarshalAs(UnmanagedType.U1)] bool firstOption, int* statusCode, [MarshalAs(UnmanagedType.U1)] bool secondOption)
+	internal unsafe static RequestResult a(c8* self, c8.a* source, [MarshalAs(UnmanagedType.U1)] bool firstOption, int* statusCode, [MarshalAs(UnmanagedType.U1)] bool secondOption)
 	{
 		if (0 != (nint)source && 0 != (nint)statusCode)
 		{
@@ -2108,21 +2108,21 @@ internal partial class Module1
 			HttpStatusCode status = HttpStatusCode.Accepted;
 			IntPtr intPtr = new IntPtr(*(int*)self);
 			GCHandle gCHandle = (GCHandle)intPtr;
-			*(z*)((nint)self + 16) = ((HttpRequester)gCHandle.Target).Send(request, firstOption, ref status, secondOption);
+			*(RequestResult*)((nint)self + 16) = ((HttpRequester)gCHandle.Target).Send(request, firstOption, ref status, secondOption);
 			*statusCode = (int)status;
 			// The result is kept at offset 16 so that a(c8*) can return the most recent code
 			// later. It is overwritten on every call that passes the null checks.
-			return *(z*)((nint)self + 16);
+			return *(RequestResult*)((nint)self + 16);
 		}
 		// This code is returned when source or statusCode is null, and the mapping below turns it
 		// into category 5.
-		return (z)1073741829;
+		return (RequestResult)1073741829;
 	}
 
-	internal unsafe static z a(c8* self, z code, a4* category, c0* detail)
+	internal unsafe static RequestResult a(c8* self, RequestResult code, ResultCategory* category, ResultDetail* detail)
 	{
-		a4 unusedCategory;
-		c0 unusedDetail;
+		ResultCategory unusedCategory;
+		ResultDetail unusedDetail;
 		if (0 == (nint)category)
 		{
 			category = &unusedCategory;
@@ -2344,7 +2344,7 @@ internal partial class Module1
 		return (uint)((HttpRequester)gCHandle.Target).LineCount();
 	}
 
-	internal unsafe static z a(b9* self, b9.a* source, [MarshalAs(UnmanagedType.U1)] bool firstOption, int* statusCode, [MarshalAs(UnmanagedType.U1)] bool secondOption)
+	internal unsafe static RequestResult a(b9* self, b9.a* source, [MarshalAs(UnmanagedType.U1)] bool firstOption, int* statusCode, [MarshalAs(UnmanagedType.U1)] bool secondOption)
 	{
 		if (0 != (nint)source && 0 != (nint)statusCode)
 		{
@@ -2366,17 +2366,17 @@ internal partial class Module1
 			HttpStatusCode status = HttpStatusCode.Accepted;
 			IntPtr intPtr = new IntPtr(*(int*)self);
 			GCHandle gCHandle = (GCHandle)intPtr;
-			*(z*)((nint)self + 16) = ((HttpRequester)gCHandle.Target).Send(request, firstOption, ref status, secondOption);
+			*(RequestResult*)((nint)self + 16) = ((HttpRequester)gCHandle.Target).Send(request, firstOption, ref status, secondOption);
 			*statusCode = (int)status;
-			return *(z*)((nint)self + 16);
+			return *(RequestResult*)((nint)self + 16);
 		}
-		return (z)1073741829;
+		return (RequestResult)1073741829;
 	}
 
-	internal unsafe static z a(b9* self, z code, a4* category, c0* detail)
+	internal unsafe static RequestResult a(b9* self, RequestResult code, ResultCategory* category, ResultDetail* detail)
 	{
-		a4 unusedCategory;
-		c0 unusedDetail;
+		ResultCategory unusedCategory;
+		ResultDetail unusedDetail;
 		if (0 == (nint)category)
 		{
 			category = &unusedCategory;

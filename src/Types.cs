@@ -48,15 +48,15 @@ internal struct b9
 
 // Codes and kinds; ba is an HRESULT.
 internal enum ba { }
-internal enum z : uint { }
+internal enum RequestResult : uint { }
 internal enum aa { }
 internal enum EntryKind { }
 internal enum ak { }
 internal enum by { }
 internal enum bz { }
 internal enum a2 { }
-internal enum a4 { }
-internal enum c0 { }
+internal enum ResultCategory { }
+internal enum ResultDetail { }
 internal enum i { }
 
 internal class b6

@@ -81,13 +81,13 @@ public unsafe class ClientTests
 			Assert.Equal(19, total);
 
 			answer = 0;
-			z stopped = Module1.a(client, (c8.a*)request, true, &status, false);
-			a4 category;
-			c0 detail;
+			RequestResult stopped = Module1.a(client, (c8.a*)request, true, &status, false);
+			ResultCategory category;
+			ResultDetail detail;
 			Assert.Equal(0x40000003, (int)Module1.a(client, stopped, &category, &detail));
 			Assert.Equal(3, (int)category);
 			Assert.Equal(0x40000003u, Module1.a(client));
-			z missing = Module1.a(client, (c8.a*)null, true, &status, false);
+			RequestResult missing = Module1.a(client, (c8.a*)null, true, &status, false);
 			Module1.a(client, missing, &category, &detail);
 			Assert.Equal(5, (int)category);
 			Assert.True(Module1.a(client, 1u) == client);
@@ -120,16 +120,16 @@ public unsafe class ClientTests
 		};
 		foreach (var item in cases)
 		{
-			a4 category;
-			c0 detail;
-			Assert.Equal(item.code, (uint)Module1.a((c8*)null, (z)item.code, &category, &detail));
+			ResultCategory category;
+			ResultDetail detail;
+			Assert.Equal(item.code, (uint)Module1.a((c8*)null, (RequestResult)item.code, &category, &detail));
 			Assert.Equal((item.category, item.detail), ((int)category, (int)detail));
 		}
-		c0 only;
-		Assert.Equal(0x40100002u, (uint)Module1.a((c8*)null, (z)0x40100002u, null, &only));
+		ResultDetail only;
+		Assert.Equal(0x40100002u, (uint)Module1.a((c8*)null, (RequestResult)0x40100002u, null, &only));
 		Assert.Equal(2, (int)only);
-		a4 kind;
-		Assert.Equal(0x40000003u, (uint)Module1.a((b9*)null, (z)0x40000003u, &kind, null));
+		ResultCategory kind;
+		Assert.Equal(0x40000003u, (uint)Module1.a((b9*)null, (RequestResult)0x40000003u, &kind, null));
 		Assert.Equal(3, (int)kind);
 	}
 }
