@@ -490,7 +490,7 @@ internal partial class Module1
 		{
 			// The 128 bytes hold 32 four-byte entries, which is why ek is set to 32. Both pointers
 			// start at the first entry.
-			aj = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
+			aj = _encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			ak = aj;
 			ek = 32u;
 			result = 1;
@@ -506,7 +506,7 @@ internal partial class Module1
 		{
 			// Unlike l(), this returns 1 even when n() fails, and in that case the table is left
 			// as it was.
-			ej = (delegate*<void>*)_encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
+			ej = _encode_pointer(Marshal.AllocHGlobal(128).ToPointer());
 			ai = ej;
 			eg = 32u;
 		}
@@ -1945,7 +1945,7 @@ internal partial class Module1
 		f(self);
 		if ((flags & 1) != 0)
 		{
-			free((void*)self);
+			free(self);
 		}
 		return self;
 	}
@@ -1955,7 +1955,7 @@ internal partial class Module1
 		f(self);
 		if ((flags & 1) != 0)
 		{
-			free((void*)self);
+			free(self);
 		}
 		return self;
 	}
