@@ -70,19 +70,17 @@ internal partial class Module1
 		{
 			return (ba)(-2147467261);
 		}
-		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		((HttpRequester)gCHandle.Target).SetUser(new string(*(char**)((nint)settings + 4)));
-		((HttpRequester)gCHandle.Target).SetPassword(new string(*(char**)((nint)settings + 8)));
+		HttpRequester client = (HttpRequester)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)self + 8))).Target;
+		client.SetUser(new string(*(char**)((nint)settings + 4)));
+		client.SetPassword(new string(*(char**)((nint)settings + 8)));
 		return (ba)0;
 	}
 
 	internal unsafe static ba a(af* self, int* value, long* data)
 	{
-		IntPtr intPtr = new IntPtr(*(int*)((nint)self + 8));
-		GCHandle gCHandle = (GCHandle)intPtr;
-		*value = ((EntryStore)gCHandle.Target).Count();
-		*data = ((EntryStore)gCHandle.Target).Changed();
+		EntryStore store = en((be*)((nint)self + 8));
+		*value = store.Count();
+		*data = store.Changed();
 		return (ba)0;
 	}
 
@@ -106,14 +104,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Keeps the progress function at offset 4 and gives the client's HttpRequester the callback that calls it.
+	/// Keeps the progress function at offset 4 and gives the client's HttpRequester the callback
+	/// that calls it.
 	/// </summary>
 	internal unsafe static void a(void* self, void* progress, delegate*<long, long, void*, bool> callback)
 	{
 		*(int*)((nint)self + 4) = (int)progress;
-		IntPtr intPtr = new IntPtr(*(int*)self);
-		GCHandle gCHandle = (GCHandle)intPtr;
-		((HttpRequester)gCHandle.Target).SetProgress(callback, self);
+		((HttpRequester)GCHandle.FromIntPtr(new IntPtr(*(int*)self)).Target).SetProgress(callback, self);
 	}
 
 	internal unsafe static void f(c8* self)

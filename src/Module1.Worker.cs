@@ -57,7 +57,7 @@ internal partial class Module1
 		}
 		while (true)
 		{
-			if (258 == MsgWaitForMultipleObjects(0u, null, 0, (uint)(*(int*)((nint)self + 20)), 1279u))
+			if (258 == MsgWaitForMultipleObjects(0u, null, 0, *(uint*)((nint)self + 20), 1279u))
 			{
 				e(self);
 				continue;
